@@ -50,7 +50,8 @@ public class Data : MonoBehaviour {
 		if (levelValue.Length > 0 && levelValue [AppController.levelPlaying] != null)
 		{
 			GameObject obj = Instantiate(levelValue[AppController.levelPlaying]) as GameObject;
-			AppController.allTiles.Add (obj);
+			for (int i = 0; i < obj.transform.childCount; i++)
+				AppController.allTiles.Add (obj.transform.GetChild (i).gameObject);
 			
 			obj.transform.localPosition = transform.localPosition;
 		}

@@ -458,7 +458,7 @@ public class ItemMovement : MonoBehaviour
 					counter=i;
 				}
 			}
-			bool up=grid.transform.GetChild(counter).gameObject.GetComponent<GridTileScript>().canObjectMove(false,false,true,false);
+			bool down=grid.transform.GetChild(counter).gameObject.GetComponent<GridTileScript>().canObjectMove(false,false,false,true);
 			for(int i=0;i<grid.transform.childCount;i++)
 			{
 				if(GetComponent<Collider2D>().bounds.Intersects(grid.transform.GetChild(i).gameObject.GetComponent<Collider2D>().bounds))
@@ -467,7 +467,7 @@ public class ItemMovement : MonoBehaviour
 					break;
 				}
 			}
-			bool down=grid.transform.GetChild(counter).gameObject.GetComponent<GridTileScript>().canObjectMove(false,false,false,true);
+			bool up=grid.transform.GetChild(counter).gameObject.GetComponent<GridTileScript>().canObjectMove(false,false,true,false);
 			if(up||down)
 			{
 				AIyMovement(up,down);
@@ -519,14 +519,14 @@ public class ItemMovement : MonoBehaviour
 			}
 			if(!isTwoTiler)
 			{
-				transform.localPosition=new Vector3(grid.transform.GetChild(temp-1).transform.localPosition.x,
-				                                    grid.transform.GetChild(temp-1).transform.localPosition.y,
+				transform.localPosition=new Vector3(grid.transform.GetChild(temp).transform.localPosition.x,
+				                                    grid.transform.GetChild(temp).transform.localPosition.y,
 				                                    transform.localPosition.z);
 			}
 			else
 			{
-				transform.localPosition=new Vector3(grid.transform.GetChild(temp).transform.localPosition.x+0.65f,
-				                                    grid.transform.GetChild(temp).transform.localPosition.y,
+				transform.localPosition=new Vector3(grid.transform.GetChild(temp-1).transform.localPosition.x+0.65f,
+				                                    grid.transform.GetChild(temp-1).transform.localPosition.y,
 				                                    transform.localPosition.z);
 			}
 			GridPlacement();

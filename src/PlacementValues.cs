@@ -18,6 +18,7 @@ public class PlacementValues : MonoBehaviour
 	{
 		if(AppController.allTiles.Count>0)
 		{
+			AppController.AITileCounter=0;
 			GameObject temp=(GameObject)AppController.allTiles[0];
 			temp.GetComponent<ItemMovement>().CheckAiMovement();
 		}
