@@ -106,7 +106,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Press and release at the point, one frame each.
+		/// Press and release at the point, one frame each, and one frame more so that what the
+		/// input did shows (the same after a drag and the back key).
 		/// </summary>
 		public static void Tap (Vector2 at)
 		{
@@ -132,6 +133,7 @@ namespace UnityEngine
 		{
 			Input.keyUp = KeyCode.Escape;
 			Frame ();
+			Frame ();
 		}
 
 		static void Press (Vector2 at)
@@ -145,6 +147,7 @@ namespace UnityEngine
 		{
 			Input.held = false;
 			Input.up = true;
+			Frame ();
 			Frame ();
 		}
 
