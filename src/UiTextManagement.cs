@@ -41,10 +41,11 @@ public class UiTextManagement : MonoBehaviour
 		}
 		else if(gameObject.name=="PreviousMoves")
 		{
-			// With no stored record the current count is shown instead.
-			if(PlayerPrefs.HasKey("hardMovesLevel"+AppController.levelPlaying))
+			// Shown once LoadNextPuzzle has moved levelPlaying on, so the record is the finished
+			// level's. With no stored record the current count is shown instead.
+			if(PlayerPrefs.HasKey("hardMovesLevel"+(AppController.levelPlaying-1)))
 			{
-				previousRecords=PlayerPrefs.GetInt("hardMovesLevel"+AppController.levelPlaying);
+				previousRecords=PlayerPrefs.GetInt("hardMovesLevel"+(AppController.levelPlaying-1));
 				GetComponent<UnityEngine.UI.Text>().text =previousRecords.ToString();
 			}
 			else
