@@ -75,8 +75,6 @@ namespace UnityEngine
 			T c = new T ();
 			c.gameObject = this;
 			components.Add (c);
-			if (c is MonoBehaviour && transform != null && activeInHierarchy)
-				Notify (true);
 			return c;
 		}
 
