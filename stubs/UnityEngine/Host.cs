@@ -69,11 +69,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame ()
 		{
-			List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
-			foreach (GameObject go in Active ())
-				foreach (Component c in go.components)
-					if (c is MonoBehaviour b)
-						behaviours.Add (b);
+			MonoBehaviour[] behaviours = Object.FindObjectsOfType<MonoBehaviour> ();
 			foreach (MonoBehaviour b in behaviours)
 				if (!b.started && b.gameObject.activeInHierarchy) {
 					b.started = true;
