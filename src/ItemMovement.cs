@@ -30,7 +30,7 @@ public class ItemMovement : MonoBehaviour
 		thisTileMovement=new ArrayList();
 		AppController.movesConducted=0;
 				// Two-tile blocks are shifted back by half a cell so they straddle two grid cells;
-				// single blocks get a +0.1 x nudge that the snap code below repeats.
+				// vertical and three-tile blocks get a +0.1 x nudge that the snap code below repeats.
 				if(isTwoTiler)
 		{
 			if(canMovexAxis)
@@ -97,7 +97,7 @@ public class ItemMovement : MonoBehaviour
 			// together, so they must stay the same length.
 			AppController.lastPosition.Add(transform.localPosition);
 			AppController.lastTileMoved.Add(this.gameObject);
-			offset = (Vector3)new Vector2(transform.localPosition.x-Utility.getPositionVector2().x,transform.localPosition.y-Utility.getPositionVector2().y);
+			offset = new Vector2(transform.localPosition.x-Utility.getPositionVector2().x,transform.localPosition.y-Utility.getPositionVector2().y);
 			
 			initPos=Utility.getPositionVector2();
 		}

@@ -30,10 +30,10 @@ public class UiTextManagement : MonoBehaviour
 		{
 			if(previousRecords>0)
 			{
-				GetComponent<UnityEngine.UI.Text>().text= ""+"Record: "+previousRecords+"/"+AppController.moves;
+				GetComponent<UnityEngine.UI.Text>().text= "Record: "+previousRecords+"/"+AppController.moves;
 			}
 			else
-				GetComponent<UnityEngine.UI.Text>().text= ""+"Record:-- "+"/"+AppController.moves;
+				GetComponent<UnityEngine.UI.Text>().text= "Record:-- /"+AppController.moves;
 		}
 		else if(gameObject.name=="CurrentMoves")
 		{
