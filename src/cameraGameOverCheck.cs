@@ -3,7 +3,7 @@ using UnityEngine;
 public class cameraGameOverCheck : MonoBehaviour
 {
 	public GameObject puzzleSolved;
-	GameObject db2;
+	GameObject dialog;
 	public GameObject dbBg;
 	// Use this for initialization
 	void Start ()
@@ -23,7 +23,7 @@ public class cameraGameOverCheck : MonoBehaviour
 	public void SetDbBg(GameObject temp)
 	{
 		dbBg.SetActive(true);
-		db2=temp;
+		dialog=temp;
 		solvedPuzzle();
 	}
 	/// <summary>
@@ -32,11 +32,11 @@ public class cameraGameOverCheck : MonoBehaviour
 	public void SetDbBg()
 	{
 		dbBg.SetActive(true);
-		db2=puzzleSolved;
+		dialog=puzzleSolved;
 		solvedPuzzle();
 	}
 	public void solvedPuzzle()
 	{
-		db2.SetActive(true);
+		dialog.SetActive(true);
 	}
 }
