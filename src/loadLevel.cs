@@ -51,6 +51,11 @@ public class loadLevel : MonoBehaviour
 			else
 			{
 				AppController.levelPlaying++;
+				// At 2500 the level index wraps back to 0, as after a solve.
+				if(AppController.levelPlaying>=2500)
+				{
+					AppController.levelPlaying=0;
+				}
 				if(Application.loadedLevelName=="Freemode")
 				{
 					PlayerPrefs.SetInt("easyUnBlockMe",AppController.levelPlaying);
