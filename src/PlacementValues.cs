@@ -38,9 +38,9 @@ public class PlacementValues : MonoBehaviour
 		GameObject[] tiles=GameObject.FindGameObjectsWithTag("Tiles");
 		for(int i=0;i<transform.childCount;i++)
 		{
+			transform.GetChild(i).gameObject.GetComponent<GridTileScript>().isAccompanied=false;
 			for(int j=0;j<tiles.Length;j++)
 			{
-				transform.GetChild(i).gameObject.GetComponent<GridTileScript>().isAccompanied=false;
 				if(tiles[j].GetComponent<Collider2D>().bounds.
 				   Intersects(transform.GetChild(i).gameObject.GetComponent<Collider2D>().bounds))
 				{
