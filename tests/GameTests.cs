@@ -171,6 +171,13 @@ public class GameTests : IDisposable
 		Drag ("C", 0, -1.08f);
 		Assert.Equal (".AAA.B\n.....B\nXX....\n...C.E\nDD.C.E\n...C..\n", Scenes.Board ());
 		Assert.Equal ("1", Text ("MovesText"));
+		// With no block left on the board, every cell is free again.
+		foreach (GameObject block in GameObject.FindGameObjectsWithTag ("Tiles"))
+			block.SetActive (false);
+		GameObject grid = GameObject.Find ("Grid");
+		grid.SendMessage ("ValuesPlacer");
+		for (int i = 0; i < grid.transform.childCount; i++)
+			Assert.False (grid.transform.GetChild (i).GetComponent<GridTileScript> ().isAccompanied);
 	}
 
 	[Fact]
@@ -203,6 +210,12 @@ public class GameTests : IDisposable
 		Tap ("Previous");
 		Assert.Equal ("1", Text ("LevelNumber"));
 		Assert.False (Shown ("Previous"));
+		// Next on the last level goes on to the first.
+		PlayerPrefs.SetInt ("difficultUnBlockMe", 2499);
+		Open (3);
+		Tap ("Next");
+		Assert.Contains ("difficultUnBlockMe=0", Saved ());
+		Assert.Equal ("1", Text ("LevelNumber"));
 	}
 
 	[Fact]
